@@ -28,8 +28,7 @@ namespace PdfEditer
         {
             for (int i = 0; i < Objs.Count; i++)
             {
-                // Calls Equals on the stored ID, so an object with a null ID throws here.
-                if (Objs[i].ID.Equals(id)) return Objs[i];
+                if (Objs[i].ID != null && Objs[i].ID.Equals(id)) return Objs[i];
             }
             return null;
         }
