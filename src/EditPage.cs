@@ -13,7 +13,6 @@ namespace PdfEditer
         public float VResolution;
         public int Around;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public EditPage()
         {PageNum = -1; Objs = new List<PdfObj>(); HResolution = 1f; VResolution = 1f; Around =0; }
 
@@ -21,9 +20,8 @@ namespace PdfEditer
         /// Returns the shared resolution only when horizontal and vertical match exactly; otherwise
         /// -1, so callers must check for -1 before scaling by it.
         /// </summary>
-        public float Resolution { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]     get { if (HResolution == VResolution) return HResolution; else return -1; } }
+        public float Resolution { get { if (HResolution == VResolution) return HResolution; else return -1; } }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public PdfObj GetObj(string id)
         {
             for (int i = 0; i < Objs.Count; i++)
@@ -32,7 +30,6 @@ namespace PdfEditer
             }
             return null;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public GdiObj GetGdiObj(Point p)
         {
             for (int i = 0; i < Objs.Count; i++)
